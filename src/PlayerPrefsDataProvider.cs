@@ -39,7 +39,7 @@ namespace Valtanix.Data
 				callback(true);
 		}
 
-		#region PersistentPreferenciesDataProvider methods
+		#region KeysStoringDictionaryDataProvider methods
 
 		/// <summary>
 		/// Retrieves string from player prefs by specific key.
