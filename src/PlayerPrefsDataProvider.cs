@@ -81,7 +81,7 @@ namespace Valtanix.Data
 		/// Operation executes synchronously.
 		/// Callbacks executes instantly.
 		/// </summary>
-		/// <param name="callback">Callback to execute after all preferenices were 
+		/// <param name="callback">Callback to execute after all preferences were 
 		/// successfully persisted.</param>
 		protected override void PersistAll(Action<bool> callback)
 		{
@@ -107,7 +107,7 @@ namespace Valtanix.Data
 		/// Callbacks executes instantly.
 		/// </summary>
 		/// <param name="key">Key to persist</param>
-		/// <param name="callback">Callback to execute after all preferenices were 
+		/// <param name="callback">Callback to execute after all preferences were 
 		/// successfully persisted.</param>
 		protected override void PersistKey(String key, Action<bool> callback)
 		{
